@@ -233,7 +233,7 @@ namespace VGamepad
                 // "Error finding IP".
                 using (Socket socket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, 0))
                 {
-                    socket.Connect("8.8.8.8", 65530);
+                    socket.Connect(Environment.GetEnvironmentVariable("VGAMEPAD_ROUTE_PROBE") ?? "8.8.8.8", 65530);
                     IPEndPoint endPoint = socket.LocalEndPoint as IPEndPoint;
                     localIP = endPoint.Address.ToString();
                 }
@@ -392,6 +392,29 @@ namespace VGamepad
         /// </summary>
         private void GameRecordButton_Click(object sender, EventArgs e) => Task.Factory.StartNew(() => this.OpenGameRecorder());
         private void BunifuImageButton1_Click(object sender, EventArgs e) => Task.Factory.StartNew(() => this.OpenScreenRecorder());
+        /// <summary>
+        /// The Game Bar settings page, where the controller's Game Bar button is set.
+        /// </summary>
+        private void OpenGameRecorder() => OpenSettingsPage("ms-settings:gaming-gamebar", "Controller Settings");
+        /// <summary>
+        /// The Captures page, which holds the recording settings behind the Rec hotkey.
+        /// </summary>
+        private void OpenScreenRecorder() => OpenSettingsPage("ms-settings:gaming-gamedvr", "Recording Settings");
+        private void OpenSettingsPage(string uri, string title)
+        {
+            try
+            {
+                Process.Start(new ProcessStartInfo
+                {
+                    FileName = uri,
+                    UseShellExecute = true
+                });
+            }
+            catch (Exception exc)
+            {
+                MessageBox.Show(exc.Message, title);
+            }
+        }
         private void bunifuImageButton2_Click(object sender, EventArgs e)
         {
             // The mapping form and its combos are built once. Later clicks only toggle visibility,
@@ -529,7 +552,7 @@ namespace VGamepad
                 }
             }
         }
-        private static Button MakeBodyActionButton(string text, int x, int y, int width, Color back, Color fore) => new Button
+        internal static Button MakeBodyActionButton(string text, int x, int y, int width, Color back, Color fore) => new Button
         {
             Text = text,
             Location = new Point(x, y),
@@ -1189,7 +1212,7 @@ namespace VGamepad
             comboBoxes[11].SelectedIndex = comboBoxes[11].FindStringExact(GetRightKeyNameReverse(GetSelectedItem("right_footUp")));
             comboBoxes[12].SelectedIndex = comboBoxes[12].FindStringExact(GetRightKeyNameReverse(GetSelectedItem("sit")));
         }
-        private string GetSelectedItem(string move)
+        internal string GetSelectedItem(string move)
         {
             // The same first-match lookup as in SelectedValueChanged. The part after the last '?'
             // is the stored button, so "right_handUp?NR" yields "NR". A key that is absent yields
@@ -1198,7 +1221,7 @@ namespace VGamepad
             var selectedItem = moveText.Split('?').LastOrDefault();
             return selectedItem;
         }
-        private string GetRightKeyNameReverse(string key)
+        internal string GetRightKeyNameReverse(string key)
         {
             // This is the inverse of GetRightKeyName. Each result must equal an item text in
             // PopulateComboBox, or FindStringExact finds nothing. Unknown codes are returned

@@ -1,0 +1,87 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+namespace VGamepad.Tests
+{
+    /// <summary>
+    /// Starts Form1 as Program does, over a settings file that a test writes, and drives it.
+    /// </summary>
+    static class App
+    {
+        internal const string DefaultMapping = "left_handUp?NL&right_handUp?NR&sit?ND&left_handForward?X&right_handForward?Y&right_handDown?!Y!NR!Menu!RB!NU&left_handDown?!X!NL!Menu!LB!NU&left_footUp?B&right_footUp?A&left_footDown?!B!LT!ND&right_footDown?!A!RT!ND&left_footLeft?LT&right_footRight?RT&both_handUp?Menu&left_handUpUp?LB&right_handUpUp?RB&both_handUpUp?NU";
+        internal static readonly string SettingsFile = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "VGamepad", "Settings.config");
+
+        static App()
+        {
+            Environment.SetEnvironmentVariable("VGAMEPAD_ROUTE_PROBE", "127.0.0.1");
+        }
+
+        /// <summary>Writes the settings line, or removes the file when it is null, then starts Form1.</summary>
+        internal static Form1 Start(string settings)
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(SettingsFile));
+            if (settings == null)
+                File.Delete(SettingsFile);
+            else
+                File.WriteAllText(SettingsFile, settings);
+            var form = new Form1();
+            form.Show();
+            return form;
+        }
+
+        internal static string Settings(string pass, string mapping) => $"Pass:{pass}, body:{mapping}, key:Alt+S, talk:Alt+M, sounds:False, transport:bluetooth";
+
+        /// <summary>The value of the settings file's field at that position.</summary>
+        internal static string Field(int index) => File.ReadAllText(SettingsFile).Split(',')[index].Split(':')[1];
+
+        internal static T Find<T>(Control parent, string name) where T : Control => (T)parent.Controls.Find(name, true).Single();
+
+        internal static Button Button(Control parent, string text) => parent.Controls.OfType<Button>().Single(b => b.Text == text);
+
+        internal static Form MappingDialog(Form1 form)
+        {
+            Button(form, "Body Moves Mapping").PerformClick();
+            return form.OwnedForms.Single();
+        }
+
+        /// <summary>Pumps the UI thread's messages until the condition holds, or fails after ten seconds.</summary>
+        internal static void WaitFor(Func<bool> condition)
+        {
+            var watch = Stopwatch.StartNew();
+            while (!condition())
+            {
+                if (watch.Elapsed > TimeSpan.FromSeconds(10))
+                    throw new TimeoutException();
+                Application.DoEvents();
+                Thread.Sleep(50);
+            }
+        }
+
+        /// <summary>
+        /// Closes every open form but those given, from a timer started before the click that
+        /// shows a message box, and records their titles.
+        /// </summary>
+        internal static List<string> CloseOtherForms(params Form[] keep)
+        {
+            var titles = new List<string>();
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var open in Application.OpenForms.Cast<Form>().Except(keep).ToList())
+                {
+                    titles.Add(open.Text);
+                    open.Close();
+                }
+            };
+            timer.Start();
+            return titles;
+        }
+    }
+}
