@@ -64,23 +64,49 @@ namespace VGamepad.Tests
             }
         }
 
+        internal static string ManagerLogLine()
+        {
+            string log = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "VGamepadManager.log");
+            return File.Exists(log) ? File.ReadLines(log).LastOrDefault() : null;
+        }
+
+        internal static int[] Managers() => Process.GetProcessesByName("VGamepadManager").Select(p => p.Id).ToArray();
+
         /// <summary>
-        /// Closes every open form but those given, from a timer started before the click that
-        /// shows a message box, and records their titles.
+        /// Waits until one manager runs, none of those that ran before, and it has logged its
+        /// start; returns that log line.
         /// </summary>
-        internal static List<string> CloseOtherForms(params Form[] keep)
+        internal static string WaitForRestart(int[] before)
+        {
+            WaitFor(() =>
+            {
+                var running = Managers();
+                return running.Length == 1 && !before.Contains(running[0]) && (ManagerLogLine()?.StartsWith(running[0] + " ") ?? false);
+            });
+            return ManagerLogLine();
+        }
+
+        /// <summary>
+        /// Runs the clicks with a timer that closes every message box they show, until that many
+        /// are closed; returns their titles.
+        /// </summary>
+        internal static List<string> CloseMessageBoxes(int count, Action clicks)
         {
             var titles = new List<string>();
-            var timer = new System.Windows.Forms.Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
+            using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
             {
-                foreach (var open in Application.OpenForms.Cast<Form>().Except(keep).ToList())
+                timer.Tick += (s, e) =>
                 {
-                    titles.Add(open.Text);
-                    open.Close();
-                }
-            };
-            timer.Start();
+                    foreach (var open in Application.OpenForms.Cast<Form>().Where(open => open.Modal).ToList())
+                    {
+                        titles.Add(open.Text);
+                        open.Close();
+                    }
+                };
+                timer.Start();
+                clicks();
+                WaitFor(() => titles.Count >= count);
+            }
             return titles;
         }
     }
