@@ -1,4 +1,6 @@
+using System;
 using System.IO;
+using System.Reflection;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -56,6 +58,22 @@ namespace VGamepad.Tests
                 var simulator = form.OwnedForms.OfType<BodyMovesSimulatorForm>().Single();
                 App.Button(simulator, "Sit").PerformClick();
                 Assert.Equal("Sit → SELECT / Share", simulator.Controls.OfType<Label>().Single().Text);
+            }
+        }
+
+        [Fact]
+        public void PageButtonsTryToOpenTheirPagesAndSayWhenTheyCannot()
+        {
+            using (var form = App.Start(App.Settings("pw1", App.DefaultMapping)))
+            {
+                var click = typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance);
+                var titles = App.CloseMessageBoxes(3, () =>
+                {
+                    App.Button(form, "Test Gamepad").PerformClick();
+                    click.Invoke(App.Find<PictureBox>(form, "GameRecordButton"), new object[] { EventArgs.Empty });
+                    click.Invoke(App.Find<PictureBox>(form, "bunifuImageButton1"), new object[] { EventArgs.Empty });
+                });
+                Assert.Equal(new[] { "Controller Settings", "Recording Settings", "Test Gamepad" }, titles.OrderBy(t => t));
             }
         }
     }
