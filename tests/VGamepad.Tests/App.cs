@@ -36,7 +36,7 @@ namespace VGamepad.Tests
             return form;
         }
 
-        internal static string Settings(string pass, string mapping) => $"Pass:{pass}, body:{mapping}, key:Alt+S, talk:Alt+M, sounds:False, transport:bluetooth";
+        internal static string Settings(string mapping) => $"Pass:pw1, body:{mapping}, key:Alt+S, talk:Alt+M, sounds:False, transport:bluetooth";
 
         /// <summary>The value of the settings file's field at that position.</summary>
         internal static string Field(int index) => File.ReadAllText(SettingsFile).Split(',')[index].Split(':')[1];

@@ -10,7 +10,7 @@ namespace VGamepad.Tests
         [Fact]
         public void SaveWritesThePasswordAndRestartsOneManagerThatReadsIt()
         {
-            using (var form = App.Start(App.Settings("pw1", App.DefaultMapping)))
+            using (var form = App.Start(App.Settings(App.DefaultMapping)))
             {
                 var save = App.Button(form, "Save");
                 var password = App.Find<MaskedTextBox>(form, "PassTextBox");
@@ -54,7 +54,7 @@ namespace VGamepad.Tests
         [Fact]
         public void MappingApplyRestartsTheManager()
         {
-            using (var form = App.Start(App.Settings("pw1", App.DefaultMapping)))
+            using (var form = App.Start(App.Settings(App.DefaultMapping)))
             {
                 var dialog = App.MappingDialog(form);
                 var before = App.Managers();

@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Reflection;
 using System.Linq;
 using System.Windows.Forms;
@@ -12,7 +11,7 @@ namespace VGamepad.Tests
         [Fact]
         public void StartShowsStoredSettingsAndProbeAddressAndWritesDefaultsWhenNoFile()
         {
-            using (var form = App.Start(App.Settings("pw1", App.DefaultMapping)))
+            using (var form = App.Start(App.Settings(App.DefaultMapping)))
             {
                 Assert.Equal("pw1", App.Find<MaskedTextBox>(form, "PassTextBox").Text);
                 Assert.Equal("Alt+S", App.Find<ComboBox>(form, "RecKey").SelectedItem);
@@ -29,7 +28,7 @@ namespace VGamepad.Tests
         public void MappingDialogShowsStoredMappingEditsItAndResets()
         {
             string stored = App.DefaultMapping.Replace("left_handUp?NL", "left_handUp?A").Replace("!X!NL!", "!X!A!");
-            using (var form = App.Start(App.Settings("pw1", stored)))
+            using (var form = App.Start(App.Settings(stored)))
             {
                 var dialog = App.MappingDialog(form);
                 var combos = Enumerable.Range(1, 13).Select(i => App.Find<ComboBox>(dialog, "comboBox" + i)).ToList();
@@ -52,7 +51,7 @@ namespace VGamepad.Tests
         public void SimulatorShowsTheButtonThatTheStoredMappingGivesAMove()
         {
             string stored = App.DefaultMapping.Replace("sit?ND", "sit?View").Replace("!ND", "!View");
-            using (var form = App.Start(App.Settings("pw1", stored)))
+            using (var form = App.Start(App.Settings(stored)))
             {
                 App.Button(App.MappingDialog(form), "Simulator").PerformClick();
                 var simulator = form.OwnedForms.OfType<BodyMovesSimulatorForm>().Single();
@@ -64,7 +63,7 @@ namespace VGamepad.Tests
         [Fact]
         public void PageButtonsTryToOpenTheirPagesAndSayWhenTheyCannot()
         {
-            using (var form = App.Start(App.Settings("pw1", App.DefaultMapping)))
+            using (var form = App.Start(App.Settings(App.DefaultMapping)))
             {
                 var click = typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance);
                 var titles = App.CloseMessageBoxes(3, () =>
