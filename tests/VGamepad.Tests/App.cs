@@ -18,11 +18,6 @@ namespace VGamepad.Tests
         internal const string DefaultMapping = "left_handUp?NL&right_handUp?NR&sit?ND&left_handForward?X&right_handForward?Y&right_handDown?!Y!NR!Menu!RB!NU&left_handDown?!X!NL!Menu!LB!NU&left_footUp?B&right_footUp?A&left_footDown?!B!LT!ND&right_footDown?!A!RT!ND&left_footLeft?LT&right_footRight?RT&both_handUp?Menu&left_handUpUp?LB&right_handUpUp?RB&both_handUpUp?NU";
         internal static readonly string SettingsFile = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "VGamepad", "Settings.config");
 
-        static App()
-        {
-            Environment.SetEnvironmentVariable("VGAMEPAD_ROUTE_PROBE", "127.0.0.1");
-        }
-
         /// <summary>Writes the settings line, or removes the file when it is null, then starts Form1.</summary>
         internal static Form1 Start(string settings)
         {
@@ -88,26 +83,34 @@ namespace VGamepad.Tests
 
         /// <summary>
         /// Runs the clicks with a timer that closes every message box they show, until that many
-        /// are closed; returns their titles.
+        /// have been seen and none is left open; returns their titles, one for each box.
         /// </summary>
         internal static List<string> CloseMessageBoxes(int count, Action clicks)
         {
-            var titles = new List<string>();
+            var seen = new List<Form>();
+            var open = new List<Form>();
             using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
             {
                 timer.Tick += (s, e) =>
                 {
-                    foreach (var open in Application.OpenForms.Cast<Form>().Where(open => open.Modal).ToList())
+                    // A box shown from a pool thread may join or leave OpenForms while it is read,
+                    // and may not take a Close sent before it is visible; the next tick tries again.
+                    try
                     {
-                        titles.Add(open.Text);
-                        open.Close();
+                        open = Application.OpenForms.Cast<Form>().Where(form => form.Modal).ToList();
                     }
+                    catch (InvalidOperationException)
+                    {
+                        return;
+                    }
+                    seen.AddRange(open.Except(seen));
+                    open.ForEach(form => form.Close());
                 };
                 timer.Start();
                 clicks();
-                WaitFor(() => titles.Count >= count);
+                WaitFor(() => seen.Count >= count && !open.Any());
             }
-            return titles;
+            return seen.Select(form => form.Text).ToList();
         }
     }
 }
