@@ -49,15 +49,16 @@ namespace VGamepad
                 catch { }
                 // The settings line holds comma-separated "name:value" fields in fixed positions:
                 // Pass, body, key, talk, sounds, transport. They are read by index, not by name.
-                // Only the text between the first and second ':' is kept, so a value containing
-                // ',' or ':' does not read back whole.
+                // The fields are split on the ", " that WriteSettings joins them with, and the
+                // password keeps all the text after its first ':', so a password containing ','
+                // or ':' reads back whole; one containing ", " still does not.
                 string settings = ReadSettings();
-                string[] settingsList = settings.Split(',');
+                string[] settingsList = settings.Split(new[] { ", " }, StringSplitOptions.None);
                 if (settingsList.Any() && !string.IsNullOrEmpty(settingsList[0]))
                 {
                     // The password is loaded into PassTextBox before any WriteSettings call below,
                     // so the rewrites in this constructor keep the stored password.
-                    pass = settingsList[0].Split(':')[1];
+                    pass = settingsList[0].Split(new[] { ':' }, 2)[1];
                     PassTextBox.Text = pass;
                     // A password stored as the text NULL or left empty counts as not chosen.
                     if (pass == "NULL" || string.IsNullOrEmpty(pass))
@@ -322,9 +323,8 @@ namespace VGamepad
                     var logFilePath = userSpecificFolder + "\\Settings.config";
                     if (!File.Exists(logFilePath))
                         File.CreateText(logFilePath).Dispose();
-                    // Fields are joined with ", ", so after the split every name except the first
-                    // carries a leading space. Reading goes by position, so the name text is never
-                    // compared.
+                    // Fields are joined with ", ", which the constructor splits on. Reading goes by
+                    // position, so the name text is never compared.
                     File.WriteAllText(logFilePath, $"Pass:{PassTextBox.Text}, body:{bodyTrackerSettings}, key:{RecKey.SelectedItem?.ToString()}, talk:{TalkKeyComboBox.SelectedItem?.ToString()}, sounds:{sounds.ToString()}, transport:{(BluetoothCheckBox.Checked ? "bluetooth" : "wifi")}");
                     // This keeps pass in step with what was last written.
                     pass = PassTextBox.Text;
@@ -695,10 +695,11 @@ namespace VGamepad
                         {
                             if (!string.IsNullOrEmpty(lastValue) && lastValue != selectedValue)
                             {
-                                // String.Replace swaps every "!old" inside this one entry.
-                                // Replacing targetString in the whole string then touches every
-                                // identical copy of that entry text.
-                                newString = targetString.Replace("!" + lastValue, "!" + selectedValue);
+                                // Only the first "!old" inside this one entry is swapped, so a
+                                // button that another move shares stays listed. Replacing
+                                // targetString in the whole string then touches every identical
+                                // copy of that entry text.
+                                newString = new Regex("!" + lastValue).Replace(targetString, "!" + selectedValue, 1);
                                 bodyTrackerSettings = bodyTrackerSettings.Replace(targetString, newString);
                             }
                             else if (!targetString.Contains(selectedValue))
@@ -730,7 +731,7 @@ namespace VGamepad
                         {
                             if (!string.IsNullOrEmpty(lastValue) && lastValue != selectedValue)
                             {
-                                newString = targetString.Replace("!" + lastValue, "!" + selectedValue);
+                                newString = new Regex("!" + lastValue).Replace(targetString, "!" + selectedValue, 1);
                                 bodyTrackerSettings = bodyTrackerSettings.Replace(targetString, newString);
                             }
                             else if (!targetString.Contains(selectedValue))
@@ -764,7 +765,7 @@ namespace VGamepad
                         {
                             if (!string.IsNullOrEmpty(lastValue) && lastValue != selectedValue)
                             {
-                                newString = targetString.Replace("!" + lastValue, "!" + selectedValue);
+                                newString = new Regex("!" + lastValue).Replace(targetString, "!" + selectedValue, 1);
                                 bodyTrackerSettings = bodyTrackerSettings.Replace(targetString, newString);
                             }
                             else if (!targetString.Contains(selectedValue))
@@ -780,7 +781,7 @@ namespace VGamepad
                         {
                             if (!string.IsNullOrEmpty(lastValue) && lastValue != selectedValue)
                             {
-                                newString = targetString.Replace("!" + lastValue, "!" + selectedValue);
+                                newString = new Regex("!" + lastValue).Replace(targetString, "!" + selectedValue, 1);
                                 bodyTrackerSettings = bodyTrackerSettings.Replace(targetString, newString);
                             }
                             else if (!targetString.Contains(selectedValue))
@@ -815,7 +816,7 @@ namespace VGamepad
                         {
                             if (!string.IsNullOrEmpty(lastValue) && lastValue != selectedValue)
                             {
-                                newString = targetString.Replace("!" + lastValue, "!" + selectedValue);
+                                newString = new Regex("!" + lastValue).Replace(targetString, "!" + selectedValue, 1);
                                 bodyTrackerSettings = bodyTrackerSettings.Replace(targetString, newString);
                             }
                             else if (!targetString.Contains(selectedValue))
@@ -847,7 +848,7 @@ namespace VGamepad
                         {
                             if (!string.IsNullOrEmpty(lastValue) && lastValue != selectedValue)
                             {
-                                newString = targetString.Replace("!" + lastValue, "!" + selectedValue);
+                                newString = new Regex("!" + lastValue).Replace(targetString, "!" + selectedValue, 1);
                                 bodyTrackerSettings = bodyTrackerSettings.Replace(targetString, newString);
                             }
                             else if (!targetString.Contains(selectedValue))
@@ -879,7 +880,7 @@ namespace VGamepad
                         {
                             if (!string.IsNullOrEmpty(lastValue) && lastValue != selectedValue)
                             {
-                                newString = targetString.Replace("!" + lastValue, "!" + selectedValue);
+                                newString = new Regex("!" + lastValue).Replace(targetString, "!" + selectedValue, 1);
                                 bodyTrackerSettings = bodyTrackerSettings.Replace(targetString, newString);
                             }
                             else if (!targetString.Contains(selectedValue))
@@ -895,7 +896,7 @@ namespace VGamepad
                         {
                             if (!string.IsNullOrEmpty(lastValue) && lastValue != selectedValue)
                             {
-                                newString = targetString.Replace("!" + lastValue, "!" + selectedValue);
+                                newString = new Regex("!" + lastValue).Replace(targetString, "!" + selectedValue, 1);
                                 bodyTrackerSettings = bodyTrackerSettings.Replace(targetString, newString);
                             }
                             else if (!targetString.Contains(selectedValue))
@@ -927,7 +928,7 @@ namespace VGamepad
                         {
                             if (!string.IsNullOrEmpty(lastValue) && lastValue != selectedValue)
                             {
-                                newString = targetString.Replace("!" + lastValue, "!" + selectedValue);
+                                newString = new Regex("!" + lastValue).Replace(targetString, "!" + selectedValue, 1);
                                 bodyTrackerSettings = bodyTrackerSettings.Replace(targetString, newString);
                             }
                             else if (!targetString.Contains(selectedValue))
@@ -959,7 +960,7 @@ namespace VGamepad
                         {
                             if (!string.IsNullOrEmpty(lastValue) && lastValue != selectedValue)
                             {
-                                newString = targetString.Replace("!" + lastValue, "!" + selectedValue);
+                                newString = new Regex("!" + lastValue).Replace(targetString, "!" + selectedValue, 1);
                                 bodyTrackerSettings = bodyTrackerSettings.Replace(targetString, newString);
                             }
                             else if (!targetString.Contains(selectedValue))
@@ -991,7 +992,7 @@ namespace VGamepad
                         {
                             if (!string.IsNullOrEmpty(lastValue) && lastValue != selectedValue)
                             {
-                                newString = targetString.Replace("!" + lastValue, "!" + selectedValue);
+                                newString = new Regex("!" + lastValue).Replace(targetString, "!" + selectedValue, 1);
                                 bodyTrackerSettings = bodyTrackerSettings.Replace(targetString, newString);
                             }
                             else if (!targetString.Contains(selectedValue))
@@ -1023,7 +1024,7 @@ namespace VGamepad
                         {
                             if (!string.IsNullOrEmpty(lastValue) && lastValue != selectedValue)
                             {
-                                newString = targetString.Replace("!" + lastValue, "!" + selectedValue);
+                                newString = new Regex("!" + lastValue).Replace(targetString, "!" + selectedValue, 1);
                                 bodyTrackerSettings = bodyTrackerSettings.Replace(targetString, newString);
                             }
                             else if (!targetString.Contains(selectedValue))
@@ -1055,7 +1056,7 @@ namespace VGamepad
                         {
                             if (!string.IsNullOrEmpty(lastValue) && lastValue != selectedValue)
                             {
-                                newString = targetString.Replace("!" + lastValue, "!" + selectedValue);
+                                newString = new Regex("!" + lastValue).Replace(targetString, "!" + selectedValue, 1);
                                 bodyTrackerSettings = bodyTrackerSettings.Replace(targetString, newString);
                             }
                             else if (!targetString.Contains(selectedValue))
@@ -1087,7 +1088,7 @@ namespace VGamepad
                         {
                             if (!string.IsNullOrEmpty(lastValue) && lastValue != selectedValue)
                             {
-                                newString = targetString.Replace("!" + lastValue, "!" + selectedValue);
+                                newString = new Regex("!" + lastValue).Replace(targetString, "!" + selectedValue, 1);
                                 bodyTrackerSettings = bodyTrackerSettings.Replace(targetString, newString);
                             }
                             else if (!targetString.Contains(selectedValue))
@@ -1121,7 +1122,7 @@ namespace VGamepad
                         {
                             if (!string.IsNullOrEmpty(lastValue) && lastValue != selectedValue)
                             {
-                                newString = targetString.Replace("!" + lastValue, "!" + selectedValue);
+                                newString = new Regex("!" + lastValue).Replace(targetString, "!" + selectedValue, 1);
                                 bodyTrackerSettings = bodyTrackerSettings.Replace(targetString, newString);
                             }
                             else if (!targetString.Contains(selectedValue))
@@ -1137,7 +1138,7 @@ namespace VGamepad
                         {
                             if (!string.IsNullOrEmpty(lastValue) && lastValue != selectedValue)
                             {
-                                newString = targetString.Replace("!" + lastValue, "!" + selectedValue);
+                                newString = new Regex("!" + lastValue).Replace(targetString, "!" + selectedValue, 1);
                                 bodyTrackerSettings = bodyTrackerSettings.Replace(targetString, newString);
                             }
                             else if (!targetString.Contains(selectedValue))

@@ -22,6 +22,13 @@ namespace VGamepad.Tests
             }
             using (App.Start(null))
                 Assert.Equal(App.DefaultMapping, App.Field(1));
+            Form1 commaForm = null;
+            Assert.Empty(App.CloseMessageBoxes(0, () => commaForm = App.Start(App.Settings(App.DefaultMapping).Replace("pw1", "p,w:1"))));
+            using (commaForm)
+            {
+                Assert.Equal("p,w:1", App.Find<MaskedTextBox>(commaForm, "PassTextBox").Text);
+                Assert.Equal("Alt+S", App.Find<ComboBox>(commaForm, "RecKey").SelectedItem);
+            }
         }
 
         [Fact]
@@ -40,6 +47,9 @@ namespace VGamepad.Tests
                 combos[0].SelectedItem = "B / Circle";
                 Assert.StartsWith("left_handUp?B&", App.Field(1));
                 Assert.Contains("&left_handDown?!X!B!Menu!LB!NU&", App.Field(1));
+                combos[6].SelectedItem = "B / Circle";
+                combos[0].SelectedItem = "A / Cross";
+                Assert.Contains("&left_handDown?!A!B!Menu!LB!NU&", App.Field(1));
 
                 App.Button(dialog, "Reset").PerformClick();
                 Assert.Equal(App.DefaultMapping, App.Field(1));
