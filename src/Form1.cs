@@ -20,12 +20,12 @@ namespace VGamepad
         /// <summary>
         /// Serializes reads and writes of the settings file within this process.
         /// </summary>
-        readonly object logFile = new object();
+        readonly object settingsFileLock = new object();
         Form form;
         private string pass = "NULL";
         string bodyTrackerSettings;
         List<ComboBox> comboBoxes = new List<ComboBox>();
-        int box2Counter = 1;
+        int comboBoxCounter = 1;
         private bool sounds = true;
         BodyMovesSimulatorForm bodyMovesSimulator;
         bool loadComplete = false;
@@ -162,13 +162,12 @@ namespace VGamepad
             return "";
         }
         /// <summary>
-        /// The parameter receives the available version, not the running one. Invoke runs the
-        /// dialog on the UI thread and blocks this thread until it closes. Only then is the window
-        /// minimized and the page opened.
+        /// Invoke runs the dialog on the UI thread and blocks this thread until it closes. Only
+        /// then is the window minimized and the page opened.
         /// </summary>
-        private void AskForUpdate(string currentVersion)
+        private void AskForUpdate(string availableVersion)
         {
-            VersionContainer.Invoke(new MethodInvoker(delegate { MessageBox.Show(this, "Please install the new version to have the latest features.", "VGamepad-Server " + currentVersion + " Available"); WindowState = FormWindowState.Minimized; }));
+            VersionContainer.Invoke(new MethodInvoker(delegate { MessageBox.Show(this, "Please install the new version to have the latest features.", "VGamepad-Server " + availableVersion + " Available"); WindowState = FormWindowState.Minimized; }));
             Process.Start("https://github.com/GarvaRix/VGamepad");
         }
         private void ShutDownVGamepadManager()
@@ -273,14 +272,13 @@ namespace VGamepad
             }
         }
         /// <summary>
-        /// The folder is the machine-wide common application data folder, shared by all users
-        /// despite the method name. SpecialFolderOption.Create makes the base folder if it is
-        /// absent.
+        /// The folder is the machine-wide common application data folder, shared by all users.
+        /// SpecialFolderOption.Create makes the base folder if it is absent.
         /// </summary>
-        private string GetUserSpecificFolder()
+        private string GetSettingsFolder()
         {
-            var userProfileFolder = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData, Environment.SpecialFolderOption.Create);
-            return Path.Combine(userProfileFolder, "VGamepad");
+            var commonDataFolder = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData, Environment.SpecialFolderOption.Create);
+            return Path.Combine(commonDataFolder, "VGamepad");
         }
         /// <summary>
         /// When the file is missing, a fresh one is written from the still-empty controls, and an
@@ -291,17 +289,17 @@ namespace VGamepad
         {
             // The lock is reentrant on one thread, so the WriteSettings call inside it does not
             // block.
-            lock (logFile)
+            lock (settingsFileLock)
             {
-                var userSpecificFolder = GetUserSpecificFolder();
-                if (!Directory.Exists(userSpecificFolder))
-                    Directory.CreateDirectory(userSpecificFolder);
-                if (Directory.Exists(userSpecificFolder))
+                var settingsFolder = GetSettingsFolder();
+                if (!Directory.Exists(settingsFolder))
+                    Directory.CreateDirectory(settingsFolder);
+                if (Directory.Exists(settingsFolder))
                 {
-                    var logFilePath = userSpecificFolder + "\\Settings.config";
-                    if (File.Exists(logFilePath))
+                    var settingsFilePath = settingsFolder + "\\Settings.config";
+                    if (File.Exists(settingsFilePath))
                     {
-                        return File.ReadAllText(logFilePath);
+                        return File.ReadAllText(settingsFilePath);
                     }
                     else
                     {
@@ -313,19 +311,19 @@ namespace VGamepad
         }
         private void WriteSettings()
         {
-            lock (logFile)
+            lock (settingsFileLock)
             {
-                var userSpecificFolder = GetUserSpecificFolder();
-                if (!Directory.Exists(userSpecificFolder))
-                    Directory.CreateDirectory(userSpecificFolder);
-                if (Directory.Exists(userSpecificFolder))
+                var settingsFolder = GetSettingsFolder();
+                if (!Directory.Exists(settingsFolder))
+                    Directory.CreateDirectory(settingsFolder);
+                if (Directory.Exists(settingsFolder))
                 {
-                    var logFilePath = userSpecificFolder + "\\Settings.config";
-                    if (!File.Exists(logFilePath))
-                        File.CreateText(logFilePath).Dispose();
+                    var settingsFilePath = settingsFolder + "\\Settings.config";
+                    if (!File.Exists(settingsFilePath))
+                        File.CreateText(settingsFilePath).Dispose();
                     // Fields are joined with ", ", which the constructor splits on. Reading goes by
                     // position, so the name text is never compared.
-                    File.WriteAllText(logFilePath, $"Pass:{PassTextBox.Text}, body:{bodyTrackerSettings}, key:{RecKey.SelectedItem?.ToString()}, talk:{TalkKeyComboBox.SelectedItem?.ToString()}, sounds:{sounds.ToString()}, transport:{(BluetoothCheckBox.Checked ? "bluetooth" : "wifi")}");
+                    File.WriteAllText(settingsFilePath, $"Pass:{PassTextBox.Text}, body:{bodyTrackerSettings}, key:{RecKey.SelectedItem?.ToString()}, talk:{TalkKeyComboBox.SelectedItem?.ToString()}, sounds:{sounds.ToString()}, transport:{(BluetoothCheckBox.Checked ? "bluetooth" : "wifi")}");
                     // This keeps pass in step with what was last written.
                     pass = PassTextBox.Text;
                 }
@@ -415,7 +413,7 @@ namespace VGamepad
                 MessageBox.Show(exc.Message, title);
             }
         }
-        private void bunifuImageButton2_Click(object sender, EventArgs e)
+        private void BodyMappingButton_Click(object sender, EventArgs e)
         {
             // The mapping form and its combos are built once. Later clicks only toggle visibility,
             // which keeps comboBoxes and the combo names valid.
@@ -521,7 +519,7 @@ namespace VGamepad
                 form.Controls.Add(sim);
                 var apply = MakeBodyActionButton("Apply", 270, actionRowY, 120, accent, Color.White);
                 apply.Font = new Font("Segoe UI", 11F, FontStyle.Bold);
-                apply.Click += button1_Click;
+                apply.Click += BodyApply_Click;
                 form.Controls.Add(apply);
 
                 bodyMappingStatus = new Label
@@ -569,13 +567,13 @@ namespace VGamepad
             ComboBox newBox = new ComboBox();
             // The switch in SelectedValueChanged selects a move by this name. The counter is never
             // reset, which holds because the mapping form is built only once.
-            newBox.Name = "comboBox" + box2Counter.ToString();
+            newBox.Name = "comboBox" + comboBoxCounter.ToString();
             // DropDownList limits each box to the listed items, so SelectedItem is always one of
             // PopulateComboBox's strings or null.
             newBox.DropDownStyle = ComboBoxStyle.DropDownList;
             newBox.SelectedValueChanged += new System.EventHandler(this.SelectedValueChanged);
             comboBoxes.Add(newBox);
-            box2Counter++;
+            comboBoxCounter++;
             return newBox;
         }
         /// <summary>
@@ -1308,7 +1306,7 @@ namespace VGamepad
         /// <summary>
         /// Mappings were already saved on each selection, so Apply only restarts.
         /// </summary>
-        private void button1_Click(object sender, EventArgs e)
+        private void BodyApply_Click(object sender, EventArgs e)
         {
             RestartVGamepadManager();
             if (bodyMappingStatus != null)
@@ -1746,7 +1744,7 @@ namespace VGamepad
             this.BodyMappingButton.Text = "Body Moves Mapping";
             this.toolTip1.SetToolTip(this.BodyMappingButton, "Body Moves Mapping");
             this.BodyMappingButton.UseVisualStyleBackColor = false;
-            this.BodyMappingButton.Click += new System.EventHandler(this.bunifuImageButton2_Click);
+            this.BodyMappingButton.Click += new System.EventHandler(this.BodyMappingButton_Click);
             // 
             // VersionContainer
             // 
