@@ -658,7 +658,7 @@ namespace VGamepad
             var targetString = "";
             var newString = "";
             string valueToFind = "";
-            string selectedItem = "";
+            string downListKey = "";
             switch (control.Name)
             {
                 case "comboBox1":
@@ -757,8 +757,8 @@ namespace VGamepad
                             bodyTrackerSettings = bodyTrackerSettings + $"&{valueToFind}?" + selectedValue;
                         // Both-hands moves keep their button in both the right and the left hand
                         // Down lists, so the same swap runs twice.
-                        selectedItem = "right_handDown";
-                        targetString = new Regex($"{selectedItem}[^&]*").Match(bodyTrackerSettings).Value;
+                        downListKey = "right_handDown";
+                        targetString = new Regex($"{downListKey}[^&]*").Match(bodyTrackerSettings).Value;
                         if (!string.IsNullOrEmpty(targetString))
                         {
                             if (!string.IsNullOrEmpty(lastValue) && lastValue != selectedValue)
@@ -772,9 +772,9 @@ namespace VGamepad
                             }
                         }
                         else
-                            bodyTrackerSettings = bodyTrackerSettings + "&" + selectedItem + "?!" + selectedValue;
-                        selectedItem = "left_handDown";
-                        targetString = new Regex($"{selectedItem}[^&]*").Match(bodyTrackerSettings).Value;
+                            bodyTrackerSettings = bodyTrackerSettings + "&" + downListKey + "?!" + selectedValue;
+                        downListKey = "left_handDown";
+                        targetString = new Regex($"{downListKey}[^&]*").Match(bodyTrackerSettings).Value;
                         if (!string.IsNullOrEmpty(targetString))
                         {
                             if (!string.IsNullOrEmpty(lastValue) && lastValue != selectedValue)
@@ -788,7 +788,7 @@ namespace VGamepad
                             }
                         }
                         else
-                            bodyTrackerSettings = bodyTrackerSettings + "&" + selectedItem + "?!" + selectedValue;
+                            bodyTrackerSettings = bodyTrackerSettings + "&" + downListKey + "?!" + selectedValue;
                         break;
                     }
                 case "comboBox4":
@@ -808,8 +808,8 @@ namespace VGamepad
                         }
                         else
                             bodyTrackerSettings = bodyTrackerSettings + $"&{valueToFind}?" + selectedValue;
-                        selectedItem = "left_handDown";
-                        targetString = new Regex($"{selectedItem}[^&]*").Match(bodyTrackerSettings).Value;
+                        downListKey = "left_handDown";
+                        targetString = new Regex($"{downListKey}[^&]*").Match(bodyTrackerSettings).Value;
                         if (!string.IsNullOrEmpty(targetString))
                         {
                             if (!string.IsNullOrEmpty(lastValue) && lastValue != selectedValue)
@@ -823,7 +823,7 @@ namespace VGamepad
                             }
                         }
                         else
-                            bodyTrackerSettings = bodyTrackerSettings + "&" + selectedItem + "?!" + selectedValue;
+                            bodyTrackerSettings = bodyTrackerSettings + "&" + downListKey + "?!" + selectedValue;
                         break;
                     }
                 case "comboBox5":
@@ -840,8 +840,8 @@ namespace VGamepad
                         }
                         else
                             bodyTrackerSettings = bodyTrackerSettings + $"&{valueToFind}?" + selectedValue;
-                        selectedItem = "right_handDown";
-                        targetString = new Regex($"{selectedItem}[^&]*").Match(bodyTrackerSettings).Value;
+                        downListKey = "right_handDown";
+                        targetString = new Regex($"{downListKey}[^&]*").Match(bodyTrackerSettings).Value;
                         if (!string.IsNullOrEmpty(targetString))
                         {
                             if (!string.IsNullOrEmpty(lastValue) && lastValue != selectedValue)
@@ -855,7 +855,7 @@ namespace VGamepad
                             }
                         }
                         else
-                            bodyTrackerSettings = bodyTrackerSettings + "&" + selectedItem + "?!" + selectedValue;
+                            bodyTrackerSettings = bodyTrackerSettings + "&" + downListKey + "?!" + selectedValue;
                         break;
                     }
                 case "comboBox6":
@@ -872,8 +872,8 @@ namespace VGamepad
                         }
                         else
                             bodyTrackerSettings = bodyTrackerSettings + $"&{valueToFind}?" + selectedValue;
-                        selectedItem = "right_handDown";
-                        targetString = new Regex($"{selectedItem}[^&]*").Match(bodyTrackerSettings).Value;
+                        downListKey = "right_handDown";
+                        targetString = new Regex($"{downListKey}[^&]*").Match(bodyTrackerSettings).Value;
                         if (!string.IsNullOrEmpty(targetString))
                         {
                             if (!string.IsNullOrEmpty(lastValue) && lastValue != selectedValue)
@@ -887,9 +887,9 @@ namespace VGamepad
                             }
                         }
                         else
-                            bodyTrackerSettings = bodyTrackerSettings + "&" + selectedItem + "?!" + selectedValue;
-                        selectedItem = "left_handDown";
-                        targetString = new Regex($"{selectedItem}[^&]*").Match(bodyTrackerSettings).Value;
+                            bodyTrackerSettings = bodyTrackerSettings + "&" + downListKey + "?!" + selectedValue;
+                        downListKey = "left_handDown";
+                        targetString = new Regex($"{downListKey}[^&]*").Match(bodyTrackerSettings).Value;
                         if (!string.IsNullOrEmpty(targetString))
                         {
                             if (!string.IsNullOrEmpty(lastValue) && lastValue != selectedValue)
@@ -903,7 +903,7 @@ namespace VGamepad
                             }
                         }
                         else
-                            bodyTrackerSettings = bodyTrackerSettings + "&" + selectedItem + "?!" + selectedValue;
+                            bodyTrackerSettings = bodyTrackerSettings + "&" + downListKey + "?!" + selectedValue;
                         break;
                     }
                 case "comboBox7":
@@ -920,8 +920,8 @@ namespace VGamepad
                         }
                         else
                             bodyTrackerSettings = bodyTrackerSettings + $"&{valueToFind}?" + selectedValue;
-                        selectedItem = "left_handDown";
-                        targetString = new Regex($"{selectedItem}[^&]*").Match(bodyTrackerSettings).Value;
+                        downListKey = "left_handDown";
+                        targetString = new Regex($"{downListKey}[^&]*").Match(bodyTrackerSettings).Value;
                         if (!string.IsNullOrEmpty(targetString))
                         {
                             if (!string.IsNullOrEmpty(lastValue) && lastValue != selectedValue)
@@ -935,7 +935,7 @@ namespace VGamepad
                             }
                         }
                         else
-                            bodyTrackerSettings = bodyTrackerSettings + "&" + selectedItem + "?!" + selectedValue;
+                            bodyTrackerSettings = bodyTrackerSettings + "&" + downListKey + "?!" + selectedValue;
                         break;
                     }
                 case "comboBox8":
@@ -952,8 +952,8 @@ namespace VGamepad
                         }
                         else
                             bodyTrackerSettings = bodyTrackerSettings + $"&{valueToFind}?" + selectedValue;
-                        selectedItem = "right_handDown";
-                        targetString = new Regex($"{selectedItem}[^&]*").Match(bodyTrackerSettings).Value;
+                        downListKey = "right_handDown";
+                        targetString = new Regex($"{downListKey}[^&]*").Match(bodyTrackerSettings).Value;
                         if (!string.IsNullOrEmpty(targetString))
                         {
                             if (!string.IsNullOrEmpty(lastValue) && lastValue != selectedValue)
@@ -967,7 +967,7 @@ namespace VGamepad
                             }
                         }
                         else
-                            bodyTrackerSettings = bodyTrackerSettings + "&" + selectedItem + "?!" + selectedValue;
+                            bodyTrackerSettings = bodyTrackerSettings + "&" + downListKey + "?!" + selectedValue;
                         break;
                     }
                 case "comboBox9":
@@ -984,8 +984,8 @@ namespace VGamepad
                         }
                         else
                             bodyTrackerSettings = bodyTrackerSettings + $"&{valueToFind}?" + selectedValue;
-                        selectedItem = "left_footDown";
-                        targetString = new Regex($"{selectedItem}[^&]*").Match(bodyTrackerSettings).Value;
+                        downListKey = "left_footDown";
+                        targetString = new Regex($"{downListKey}[^&]*").Match(bodyTrackerSettings).Value;
                         if (!string.IsNullOrEmpty(targetString))
                         {
                             if (!string.IsNullOrEmpty(lastValue) && lastValue != selectedValue)
@@ -999,7 +999,7 @@ namespace VGamepad
                             }
                         }
                         else
-                            bodyTrackerSettings = bodyTrackerSettings + "&" + selectedItem + "?!" + selectedValue;
+                            bodyTrackerSettings = bodyTrackerSettings + "&" + downListKey + "?!" + selectedValue;
                         break;
                     }
                 case "comboBox10":
@@ -1016,8 +1016,8 @@ namespace VGamepad
                         }
                         else
                             bodyTrackerSettings = bodyTrackerSettings + $"&{valueToFind}?" + selectedValue;
-                        selectedItem = "right_footDown";
-                        targetString = new Regex($"{selectedItem}[^&]*").Match(bodyTrackerSettings).Value;
+                        downListKey = "right_footDown";
+                        targetString = new Regex($"{downListKey}[^&]*").Match(bodyTrackerSettings).Value;
                         if (!string.IsNullOrEmpty(targetString))
                         {
                             if (!string.IsNullOrEmpty(lastValue) && lastValue != selectedValue)
@@ -1031,7 +1031,7 @@ namespace VGamepad
                             }
                         }
                         else
-                            bodyTrackerSettings = bodyTrackerSettings + "&" + selectedItem + "?!" + selectedValue;
+                            bodyTrackerSettings = bodyTrackerSettings + "&" + downListKey + "?!" + selectedValue;
                         break;
                     }
                 case "comboBox11":
@@ -1048,8 +1048,8 @@ namespace VGamepad
                         }
                         else
                             bodyTrackerSettings = bodyTrackerSettings + $"&{valueToFind}?" + selectedValue;
-                        selectedItem = "left_footDown";
-                        targetString = new Regex($"{selectedItem}[^&]*").Match(bodyTrackerSettings).Value;
+                        downListKey = "left_footDown";
+                        targetString = new Regex($"{downListKey}[^&]*").Match(bodyTrackerSettings).Value;
                         if (!string.IsNullOrEmpty(targetString))
                         {
                             if (!string.IsNullOrEmpty(lastValue) && lastValue != selectedValue)
@@ -1063,7 +1063,7 @@ namespace VGamepad
                             }
                         }
                         else
-                            bodyTrackerSettings = bodyTrackerSettings + "&" + selectedItem + "?!" + selectedValue;
+                            bodyTrackerSettings = bodyTrackerSettings + "&" + downListKey + "?!" + selectedValue;
                         break;
                     }
                 case "comboBox12":
@@ -1080,8 +1080,8 @@ namespace VGamepad
                         }
                         else
                             bodyTrackerSettings = bodyTrackerSettings + $"&{valueToFind}?" + selectedValue;
-                        selectedItem = "right_footDown";
-                        targetString = new Regex($"{selectedItem}[^&]*").Match(bodyTrackerSettings).Value;
+                        downListKey = "right_footDown";
+                        targetString = new Regex($"{downListKey}[^&]*").Match(bodyTrackerSettings).Value;
                         if (!string.IsNullOrEmpty(targetString))
                         {
                             if (!string.IsNullOrEmpty(lastValue) && lastValue != selectedValue)
@@ -1095,7 +1095,7 @@ namespace VGamepad
                             }
                         }
                         else
-                            bodyTrackerSettings = bodyTrackerSettings + "&" + selectedItem + "?!" + selectedValue;
+                            bodyTrackerSettings = bodyTrackerSettings + "&" + downListKey + "?!" + selectedValue;
                         break;
                     }
                 case "comboBox13":
@@ -1114,8 +1114,8 @@ namespace VGamepad
                             bodyTrackerSettings = bodyTrackerSettings + $"&{valueToFind}?" + selectedValue;
                         // Sit keeps its button in both foot Down lists, so the same swap runs
                         // twice.
-                        selectedItem = "right_footDown";
-                        targetString = new Regex($"{selectedItem}[^&]*").Match(bodyTrackerSettings).Value;
+                        downListKey = "right_footDown";
+                        targetString = new Regex($"{downListKey}[^&]*").Match(bodyTrackerSettings).Value;
                         if (!string.IsNullOrEmpty(targetString))
                         {
                             if (!string.IsNullOrEmpty(lastValue) && lastValue != selectedValue)
@@ -1129,9 +1129,9 @@ namespace VGamepad
                             }
                         }
                         else
-                            bodyTrackerSettings = bodyTrackerSettings + "&" + selectedItem + "?!" + selectedValue;
-                        selectedItem = "left_footDown";
-                        targetString = new Regex($"{selectedItem}[^&]*").Match(bodyTrackerSettings).Value;
+                            bodyTrackerSettings = bodyTrackerSettings + "&" + downListKey + "?!" + selectedValue;
+                        downListKey = "left_footDown";
+                        targetString = new Regex($"{downListKey}[^&]*").Match(bodyTrackerSettings).Value;
                         if (!string.IsNullOrEmpty(targetString))
                         {
                             if (!string.IsNullOrEmpty(lastValue) && lastValue != selectedValue)
@@ -1145,7 +1145,7 @@ namespace VGamepad
                             }
                         }
                         else
-                            bodyTrackerSettings = bodyTrackerSettings + "&" + selectedItem + "?!" + selectedValue;
+                            bodyTrackerSettings = bodyTrackerSettings + "&" + downListKey + "?!" + selectedValue;
                         break;
                     }
                 // The mapping form builds only thirteen rows, so this case has no combo behind it.
