@@ -67,7 +67,7 @@ namespace VGamepad
                 SetLabel2Text(GetLocalIPAddress());
                 if (string.IsNullOrEmpty(pass) || pass == "NULL")
                     ShowBalloon("VGamepad", "Please choose a password to connect. Also make sure that this program is added to your firewall exception list otherwise you won't be able to connect!", 4000);
-                var t = Task.Run(() => {
+                Task.Run(() => {
                     CheckForUpdate();
                 });
                 // bodyTrackerSettings is set before the hotkey branches may call WriteSettings, so
@@ -131,7 +131,7 @@ namespace VGamepad
             HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
             request.Accept = "text/html, application/xhtml+xml, */*";
             request.UserAgent = "Mozilla/5.0 (Windows NT 6.1; WOW64; Trident/7.0; rv:11.0) like Gecko";
-            HttpWebResponse response = (HttpWebResponse)request.GetResponse();
+            WebResponse response = request.GetResponse();
             using (Stream stream = response.GetResponseStream())
             {
                 if (stream == null)
@@ -419,7 +419,6 @@ namespace VGamepad
             // which keeps comboBoxes and the combo names valid.
             if (form == null)
             {
-                // Mapping_Combo_Boxes_To_Move_Names
                 Color host = Color.FromArgb(0x1E, 0x1F, 0x24);
                 Color muted = Color.FromArgb(0x9A, 0xA3, 0xB2);
                 Color label = Color.FromArgb(0xCB, 0xD2, 0xDC);
@@ -614,7 +613,7 @@ namespace VGamepad
         /// </summary>
         private void RestartVGamepadManager()
         {
-            var t = Task.Run(() => {
+            Task.Run(() => {
                 try
                 {
                     ShutDownVGamepadManager();
@@ -1217,8 +1216,7 @@ namespace VGamepad
             // is the stored button, so "right_handUp?NR" yields "NR". A key that is absent yields
             // an empty string.
             var moveText = new Regex($"{move}[^&]*").Match(bodyTrackerSettings).Value;
-            var selectedItem = moveText.Split('?').LastOrDefault();
-            return selectedItem;
+            return moveText.Split('?').LastOrDefault();
         }
         internal string GetRightKeyNameReverse(string key)
         {
